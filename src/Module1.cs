@@ -15,7 +15,7 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType()]
     internal static ManagedBridge.Progress exitProgress;
     [System.Runtime.CompilerServices.FixedAddressValueType()]
-    internal static unsafe delegate*<void>* __onexitend_app_domain;
+    internal static unsafe void** __onexitend_app_domain;
     [System.Runtime.CompilerServices.FixedAddressValueType()]
     internal static unsafe void* gcHandleCookie;
     [System.Runtime.CompilerServices.FixedAddressValueType()]
@@ -23,7 +23,7 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType()]
     internal static ulong __exit_list_size_app_domain;
     [System.Runtime.CompilerServices.FixedAddressValueType()]
-    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+    internal static unsafe void** __onexitbegin_app_domain;
 
     [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "DecodePointer")]
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
@@ -37,21 +37,22 @@ internal partial class Module1
     [System.Security.SecurityCritical()]
     public static extern unsafe void* EncodePointer(void* _Ptr);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern void _invalid_parameter_noinfo_noreturn();
 
+    [System.Runtime.InteropServices.DllImport("nierr", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe sbyte* nierr_Status_jsonReserve(nierr_Status* p0, uint p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern int __CxxQueryExceptionSize();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
@@ -60,31 +61,33 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void* NewArray(ulong p0);
 
+    [System.Runtime.InteropServices.DllImport("nierr", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static extern unsafe bool nierr_Status_setCode(nierr_Status* p0, int p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int __CxxDetectRethrow(void* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int* _errno();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", EntryPoint = "free", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void delete(void* p0, ulong p1);
@@ -93,27 +96,27 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void delete(void* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern int _finite(double p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void ReleaseBuffer(sbyte* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern void InvokeNativeHelper();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int fclose(_iobuf* p0);
@@ -122,17 +125,17 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void* @new(ulong p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void* memmove(void* p0, void* p1, ulong p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern int _isnan(double p0);
@@ -141,11 +144,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void DeleteArray(void* p0, ulong p1);
 
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", EntryPoint = "free", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void DeleteArray(void* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void __std_exception_destroy(__std_exception_data* p0);
@@ -154,11 +158,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int Ivi_UnlockSession(uint p0, ushort* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
+    [System.Runtime.InteropServices.DllImport("nierr", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe sbyte* nierr_Status_jsonSet(nierr_Status* p0, sbyte* p1);
@@ -167,17 +172,17 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int Ivi_LockSession(uint p0, ushort* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void InitializeCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
@@ -194,10 +199,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int niVNACalibration_FetchErrorCoefficients(uint p0, double p1, int p2, NIComplexNumber_struct* p3);
 
+    [System.Runtime.InteropServices.DllImport("ivi", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern int Ivi_ClearErrorInfo(uint p0);
 
+    [System.Runtime.InteropServices.DllImport("niVNACalibration", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int niVNACalibration_GetError(uint p0, int* p1, int p2, sbyte* p3);
@@ -222,6 +229,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int niVNACalibration_WaveToSParameter(int p0, NIComplexNumber_struct* p1, int p2, NIComplexNumber_struct* p3, int p4, int* p5);
 
+    [System.Runtime.InteropServices.DllImport("niVNACalibration", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int niVNACalibration_InitWithOptions(sbyte* p0, ushort p1, ushort p2, sbyte* p3, uint* p4);
@@ -254,22 +262,22 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int niVNACalibration_GetAttributeViReal64(uint p0, sbyte* p1, uint p2, double* p3);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void* malloc(ulong p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void free(void* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern uint GetLastError();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int WideCharToMultiByte(uint p0, uint p1, char* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
@@ -278,7 +286,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void* NewArray(ulong p0, std.nothrow_t* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern uint GetACP();
@@ -295,12 +303,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe sbyte* jsonz_getString(sbyte* p0, sbyte* p1, ulong* p2, sbyte** p3);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int strncmp(sbyte* p0, sbyte* p1, ulong p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe sbyte* strncpy(sbyte* p0, sbyte* p1, ulong p2);
@@ -313,6 +321,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void delete(void* p0, std.nothrow_t* p1);
 
+    [System.Runtime.InteropServices.DllImport("lua5.1", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe long luaL_checkinteger(lua_State* p0, int p1);
@@ -321,14 +330,17 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void lua_setfield(lua_State* p0, int p1, sbyte* p2);
 
+    [System.Runtime.InteropServices.DllImport("lua5.1", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void lua_pushinteger(lua_State* p0, long p1);
 
+    [System.Runtime.InteropServices.DllImport("lua5.1", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void lua_pushnil(lua_State* p0);
 
+    [System.Runtime.InteropServices.DllImport("lua5.1", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void lua_settop(lua_State* p0, int p1);
@@ -341,10 +353,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void lua_insert(lua_State* p0, int p1);
 
+    [System.Runtime.InteropServices.DllImport("lua5.1", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void luaL_register(lua_State* p0, sbyte* p1, luaL_Reg* p2);
 
+    [System.Runtime.InteropServices.DllImport("lua5.1", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int lua_pcall(lua_State* p0, int p1, int p2, int p3);
@@ -353,10 +367,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void lua_getfield(lua_State* p0, int p1, sbyte* p2);
 
+    [System.Runtime.InteropServices.DllImport("lua5.1", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void lua_close(lua_State* p0);
 
+    [System.Runtime.InteropServices.DllImport("lua5.1", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int lua_error(lua_State* p0);
@@ -365,6 +381,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void lua_remove(lua_State* p0, int p1);
 
+    [System.Runtime.InteropServices.DllImport("lua5.1", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void lua_pushstring(lua_State* p0, sbyte* p1);
@@ -377,11 +394,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void lua_call(lua_State* p0, int p1, int p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int MultiByteToWideChar(uint p0, uint p1, sbyte* p2, int p3, char* p4, int p5);
 
+    [System.Runtime.InteropServices.DllImport("lua5.1", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe sbyte* lua_tolstring(lua_State* p0, int p1, ulong* p2);
@@ -390,6 +408,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe long lua_tointeger(lua_State* p0, int p1);
 
+    [System.Runtime.InteropServices.DllImport("lua5.1", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe lua_State* luaL_newstate();
@@ -398,6 +417,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int luaopen_base(lua_State* p0);
 
+    [System.Runtime.InteropServices.DllImport("lua5.1", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int lua_type(lua_State* p0, int p1);
@@ -410,17 +430,17 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int lua_isnumber(lua_State* p0, int p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int strerror_s(sbyte* p0, ulong p1, int p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe sbyte* fgets(sbyte* p0, int p1, _iobuf* p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int _strnicmp(sbyte* p0, sbyte* p1, ulong p2);
@@ -429,12 +449,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe _iobuf* utf8clib_fopen(sbyte* p0, sbyte* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern int isspace(int p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void* realloc(void* p0, ulong p1);
@@ -464,7 +484,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe sbyte* jsonz_firstArrayItem(sbyte* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe sbyte* strrchr(sbyte* p0, int p1);
@@ -473,7 +493,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe char* utf8clib_mallocToUTF16(sbyte* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int FindClose(void* p0);
@@ -482,77 +502,77 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe sbyte* utf8clib_mallocFromUTF16(char* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int FindNextFileW(void* p0, _WIN32_FIND_DATAW* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void* FindFirstFileW(char* p0, _WIN32_FIND_DATAW* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe double modf(double p0, double* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe uint FormatMessageA(uint p0, void* p1, uint p2, uint p3, sbyte* p4, uint p5, sbyte** p6);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void* LocalFree(void* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("SHELL32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int SHGetFolderPathW(HWND__* p0, int p1, void* p2, uint p3, char* p4);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe uint GetTempPathW(uint p0, char* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("ADVAPI32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int RegQueryValueExW(HKEY__* p0, char* p1, uint* p2, uint* p3, byte* p4, uint* p5);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("ADVAPI32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int RegCloseKey(HKEY__* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("ADVAPI32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int RegOpenKeyExW(HKEY__* p0, char* p1, uint p2, uint p3, HKEY__** p4);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern int __fpe_flt_rounds();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe _iobuf* __acrt_iob_func(uint p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern void abort();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe sbyte* strchr(sbyte* p0, int p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe double strtod(sbyte* p0, sbyte** p1);
@@ -577,10 +597,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void lua_rawseti(lua_State* p0, int p1, int p2);
 
+    [System.Runtime.InteropServices.DllImport("lua5.1", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int lua_toboolean(lua_State* p0, int p1);
 
+    [System.Runtime.InteropServices.DllImport("lua5.1", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe sbyte* lua_typename(lua_State* p0, int p1);
@@ -597,6 +619,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int lua_checkstack(lua_State* p0, int p1);
 
+    [System.Runtime.InteropServices.DllImport("lua5.1", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void lua_pushnumber(lua_State* p0, double p1);
@@ -605,14 +628,17 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void luaL_checkstack(lua_State* p0, int p1, sbyte* p2);
 
+    [System.Runtime.InteropServices.DllImport("lua5.1", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void lua_rawgeti(lua_State* p0, int p1, int p2);
 
+    [System.Runtime.InteropServices.DllImport("lua5.1", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void lua_pushboolean(lua_State* p0, int p1);
 
+    [System.Runtime.InteropServices.DllImport("lua5.1", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe double lua_tonumber(lua_State* p0, int p1);
@@ -625,6 +651,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void lua_createtable(lua_State* p0, int p1, int p2);
 
+    [System.Runtime.InteropServices.DllImport("lua5.1", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int lua_next(lua_State* p0, int p1);
@@ -645,12 +672,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void* luaL_checkudata(lua_State* p0, int p1, sbyte* p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe HINSTANCE__* LoadLibraryExW(char* p0, void* p1, uint p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int FreeLibrary(HINSTANCE__* p0);
@@ -659,14 +686,17 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe sbyte* jsonz_addArray(sbyte* p0, sbyte* p1);
 
+    [System.Runtime.InteropServices.DllImport("jsonz", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe sbyte* jsonz_addUInt32(sbyte* p0, sbyte* p1, uint p2);
 
+    [System.Runtime.InteropServices.DllImport("jsonz", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe sbyte* jsonz_addInt32(sbyte* p0, sbyte* p1, int p2);
 
+    [System.Runtime.InteropServices.DllImport("jsonz", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe sbyte* jsonz_addString(sbyte* p0, sbyte* p1, sbyte* p2);
@@ -679,12 +709,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void* _getFiberPtrId();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern void _cexit();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern void Sleep(uint p0);
@@ -693,12 +723,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern void __security_init_cookie();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern void terminate();
@@ -889,6 +919,19 @@ internal partial class Module1
         // a handle by a later call.
         gcHandle.Free();
         *((void**)a) = null;
+    }
+
+    /// <summary>
+    /// The handle starts out empty (a null target) and gets its solver through SetSolverHandle; it
+    /// must be freed with FreeSolverHandle.
+    /// </summary>
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.Security.SecuritySafeCritical()]
+    internal static unsafe SolverHandle* AllocateSolverHandle(SolverHandle* a)
+    {
+        global::System.IntPtr value = (global::System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *((void**)a) = value.ToPointer();
+        return a;
     }
 
     internal static unsafe std.NumpunctTag* SetVectorBegin(std.NumpunctTag* a, NIComplexNumber_struct* _Ptr)
@@ -1940,7 +1983,7 @@ internal partial class Module1
             // set below. The pointer is stored encoded and must be decoded with DecodePointer
             // before use.
             global::System.IntPtr memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(((int)(256)));
-            axt = ((delegate*<void>*)(EncodePointer(memory.ToPointer())));
+            axt = ((void**)(EncodePointer(memory.ToPointer())));
             axx = axt;
             axu = ((ulong)(32));
             result = ((int)(1));
@@ -1958,7 +2001,7 @@ internal partial class Module1
         if (EnsureInitialized() == cond)
         {
             global::System.IntPtr memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(((int)(256)));
-            __onexitbegin_app_domain = ((delegate*<void>*)(EncodePointer(memory.ToPointer())));
+            __onexitbegin_app_domain = ((void**)(EncodePointer(memory.ToPointer())));
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = ((ulong)(32));
         }
@@ -1982,5 +2025,563 @@ internal partial class Module1
         System.RuntimeMethodHandle method = module.ResolveMethodHandle(((int)((nint)(methodToken))));
         functionPointer = method.GetFunctionPointer();
         return (delegate*<void*>)(functionPointer.ToPointer());
+    }
+
+    [System.Runtime.CompilerServices.FixedAddressValueType()]
+    internal static unsafe void** axt;
+    [System.Runtime.CompilerServices.FixedAddressValueType()]
+    internal static unsafe void** axx;
+    [System.Runtime.CompilerServices.FixedAddressValueType()]
+    internal static ulong axu;
+    [System.Runtime.CompilerServices.FixedAddressValueType()]
+    internal static bool aww;
+    [System.Runtime.CompilerServices.FixedAddressValueType()]
+    internal static bool awy;
+    [System.Runtime.CompilerServices.FixedAddressValueType()]
+    internal static bool axb;
+    [System.Runtime.CompilerServices.FixedAddressValueType()]
+    internal static bool axe;
+    [System.Runtime.CompilerServices.FixedAddressValueType()]
+    internal static int awz;
+    [System.Runtime.CompilerServices.FixedAddressValueType()]
+    internal static __scrt_native_startup_state __scrt_current_native_startup_state;
+    // No native DllMain runs in a managed host, so the reason never reads as attach or detach.
+    [System.Runtime.CompilerServices.FixedAddressValueType()]
+    internal static uint __scrt_native_dllmain_reason = uint.MaxValue;
+    internal static System.Globalization.NumberFormatInfo jsonNumberFormat;
+
+    // E_FAIL, for an exception whose HResult is not a failure code.
+    private const int kGenericFailureCode = unchecked((int)0x80004005);
+
+    /// <summary>
+    /// The module load, run on the first use of Module1.
+    /// </summary>
+    [System.Security.SecuritySafeCritical()]
+    static unsafe Module1()
+    {
+        ManagedBridge.LanguageSupport languageSupport;
+        AllocateLanguageSupport(&languageSupport);
+        try
+        {
+            InitializeLanguageSupport(&languageSupport);
+        }
+        finally
+        {
+            ReleaseLanguageSupport(&languageSupport);
+        }
+    }
+
+    /// <summary>
+    /// The status gets a failure code (the exception's HResult when that is negative) and the
+    /// exception's message as its JSON. An earlier failure is kept as it is.
+    /// </summary>
+    internal static unsafe void convertExceptionToNierrStatus(System.Exception ex, nierr.Status* rStatus)
+    {
+        int code = (ex.HResult < 0) ? ex.HResult : kGenericFailureCode;
+        if (SetErrorStatusCode(rStatus, code))
+        {
+            byte[] message = System.Text.Encoding.UTF8.GetBytes(ex.Message + "\0");
+            fixed (byte* text = message)
+            {
+                nierr_Status_jsonSet(((nierr_Status*)(rStatus)), ((sbyte*)(text)));
+            }
+        }
+    }
+
+    /// <summary>
+    /// Writes the driver's text for errorCode, read from the new session, into errorBuffer; the text
+    /// is empty when the code is 0.
+    /// </summary>
+    internal static unsafe void bao(int errorCode, uint* pNewSessionPtr, int errorBufferSize, sbyte* errorBuffer)
+    {
+        if (errorBufferSize > 0)
+        {
+            *errorBuffer = 0;
+        }
+        if (errorCode != 0)
+        {
+            int code;
+            niVNACalibration_GetError(*pNewSessionPtr, &code, errorBufferSize, errorBuffer);
+        }
+    }
+
+    // Each byte of a key or string may take six when escaped (\u00XX); a member also takes its
+    // quotes, a colon and a comma.
+    internal static unsafe sbyte* brr(sbyte* ins, sbyte* key, sbyte* val, JsonCore.GrowSpec* growSpec)
+    {
+        ins = ReserveJson(ins, 6 * (TextLength(key) + TextLength(val)) + 6, growSpec);
+        return jsonz_addString(ins, key, val);
+    }
+
+    internal static unsafe sbyte* brs(sbyte* ins, sbyte* key, int val, JsonCore.GrowSpec* growSpec)
+    {
+        ins = ReserveJson(ins, 6 * TextLength(key) + 4 + 11, growSpec);
+        return jsonz_addInt32(ins, key, val);
+    }
+
+    internal static unsafe sbyte* brt(sbyte* ins, sbyte* key, uint val, JsonCore.GrowSpec* growSpec)
+    {
+        ins = ReserveJson(ins, 6 * TextLength(key) + 4 + 10, growSpec);
+        return jsonz_addUInt32(ins, key, val);
+    }
+
+    /// <summary>
+    /// Grows the status JSON that ins points into by extra bytes; returns ins at the same offset in
+    /// the grown text.
+    /// </summary>
+    internal static unsafe sbyte* ReserveJson(sbyte* ins, int extra, JsonCore.GrowSpec* growSpec)
+    {
+        nierr_Status* status = growSpec->status;
+        long offset = ins - status->json;
+        sbyte* json = nierr_Status_jsonReserve(status, ((uint)(TextLength(status->json) + 1 + extra)));
+        return json + offset;
+    }
+
+    internal static unsafe int TextLength(sbyte* text)
+    {
+        int length = 0;
+        while (text[length] != 0)
+        {
+            length++;
+        }
+        return length;
+    }
+
+    internal static unsafe long bqs(lua_State* L, int i)
+    {
+        return luaL_checkinteger(L, i);
+    }
+
+    internal static unsafe double brf(lua_State* L, int i)
+    {
+        return lua_tonumber(L, i);
+    }
+
+    internal static unsafe void bpe(strbuf_t* s, sbyte c)
+    {
+        if (s->length >= s->size)
+        {
+            s->size = s->size * 2 + 16;
+            s->buf = ((sbyte*)(realloc(((void*)(s->buf)), ((ulong)(s->size)))));
+        }
+        s->buf[s->length++] = c;
+    }
+
+    internal static void bpb()
+    {
+        jsonNumberFormat = System.Globalization.NumberFormatInfo.InvariantInfo;
+    }
+
+    /// <summary>
+    /// Appends the JSON of the value on top of the stack. A table whose keys are 1..n is an array,
+    /// any other table an object. Nesting past cfg's depth, and values JSON cannot hold, raise a Lua
+    /// error.
+    /// </summary>
+    internal static unsafe void bpx(lua_State* l, json_config_t* cfg, int current_depth, strbuf_t* json)
+    {
+        int type = lua_type(l, -1);
+        switch (type)
+        {
+        // nil, boolean, number, string, table
+        case 0:
+            AppendJsonText(json, "null");
+            break;
+        case 1:
+            AppendJsonText(json, (lua_toboolean(l, -1) != 0) ? "true" : "false");
+            break;
+        case 3:
+            AppendJsonText(json, lua_tonumber(l, -1).ToString("G14", jsonNumberFormat));
+            break;
+        case 4:
+            AppendJsonString(l, -1, json);
+            break;
+        case 5:
+            current_depth++;
+            if (current_depth > cfg->encode_max_depth)
+            {
+                RaiseLuaError(l, "Cannot serialise, excessive nesting (" + current_depth + ")");
+            }
+            int array_length = JsonArrayLength(l);
+            if (array_length >= 0)
+            {
+                EncodeJsonArray(l, cfg, current_depth, json, array_length);
+            }
+            else
+            {
+                EncodeJsonObject(l, cfg, current_depth, json);
+            }
+            break;
+        default:
+            RaiseLuaError(l, "Cannot serialise " + new string(lua_typename(l, type)) + ": type not supported");
+            break;
+        }
+    }
+
+    /// <summary>
+    /// The length n of the table on top of the stack when its keys are exactly 1..n, else -1.
+    /// </summary>
+    internal static unsafe int JsonArrayLength(lua_State* l)
+    {
+        int count = 0;
+        double max = 0;
+        lua_pushnil(l);
+        while (lua_next(l, -2) != 0)
+        {
+            lua_settop(l, -2);
+            double key = (lua_type(l, -1) == 3) ? lua_tonumber(l, -1) : 0;
+            if (key < 1 || key != System.Math.Floor(key))
+            {
+                lua_settop(l, -2);
+                return -1;
+            }
+            max = System.Math.Max(max, key);
+            count++;
+        }
+        return (max == count) ? count : -1;
+    }
+
+    internal static unsafe void EncodeJsonObject(lua_State* l, json_config_t* cfg, int current_depth, strbuf_t* json)
+    {
+        bpe(json, ((sbyte)('{')));
+        int comma = ((int)(0));
+        lua_pushnil(l);
+        while (lua_next(l, -2) != 0)
+        {
+            if (comma != 0)
+            {
+                bpe(json, ((sbyte)(',')));
+            }
+            else
+            {
+                comma = 1;
+            }
+            // Keys are read in place: converting a key on the stack would break lua_next.
+            int key_type = lua_type(l, -2);
+            if (key_type == 4)
+            {
+                AppendJsonString(l, -2, json);
+            }
+            else if (key_type == 3)
+            {
+                AppendJsonText(json, "\"" + lua_tonumber(l, -2).ToString("G14", jsonNumberFormat) + "\"");
+            }
+            else
+            {
+                RaiseLuaError(l, "Cannot serialise " + new string(lua_typename(l, key_type)) + ": table key must be a number or string");
+            }
+            bpe(json, ((sbyte)(':')));
+            bpx(l, cfg, current_depth, json);
+            lua_settop(l, -2);
+        }
+        bpe(json, ((sbyte)('}')));
+    }
+
+    internal static unsafe void AppendJsonString(lua_State* l, int index, strbuf_t* json)
+    {
+        ulong length;
+        sbyte* text = lua_tolstring(l, index, &length);
+        bpe(json, ((sbyte)('"')));
+        for (ulong i = 0; i < length; i++)
+        {
+            sbyte c = text[i];
+            if (c == '"' || c == '\\')
+            {
+                bpe(json, ((sbyte)('\\')));
+                bpe(json, c);
+            }
+            else if (((byte)(c)) < 32)
+            {
+                AppendJsonText(json, "\\u" + ((int)(c)).ToString("x4", jsonNumberFormat));
+            }
+            else
+            {
+                bpe(json, c);
+            }
+        }
+        bpe(json, ((sbyte)('"')));
+    }
+
+    internal static unsafe void AppendJsonText(strbuf_t* json, string text)
+    {
+        foreach (char c in text)
+        {
+            bpe(json, ((sbyte)(c)));
+        }
+    }
+
+    /// <summary>
+    /// Raises a Lua error with the message; it does not return.
+    /// </summary>
+    internal static unsafe void RaiseLuaError(lua_State* l, string message)
+    {
+        byte[] text = System.Text.Encoding.UTF8.GetBytes(message + "\0");
+        fixed (byte* p = text)
+        {
+            lua_pushstring(l, ((sbyte*)(p)));
+        }
+        lua_error(l);
+    }
+
+    internal static unsafe void bfa(std.MoneyRecord* a)
+    {
+        ReleaseVectorStorage(((void**)(a)), 16);
+    }
+
+    internal static unsafe void bfd(std.MoneyTag* a)
+    {
+        ReleaseVectorStorage(((void**)(a)), 8);
+    }
+
+    internal static unsafe void bdk(std.ev* a)
+    {
+        ReleaseVectorStorage(((void**)(a)), 8);
+    }
+
+    internal static unsafe void bey(std.MoneyKey* a)
+    {
+        ReleaseVectorStorage(((void**)(a)), 8);
+    }
+
+    internal static unsafe void bdh(std.MoneySlot* a)
+    {
+        ReleaseVectorStorage(((void**)(a)), 2);
+    }
+
+    internal static unsafe void biu(HtlCore.HtlSpan* a)
+    {
+        ReleaseVectorStorage(((void**)(a)), 1);
+    }
+
+    internal static unsafe void blt(HtlCore.HtlQueue* a)
+    {
+        for (HtlCore.HtlSpan* span = a->first; span != a->last; span++)
+        {
+            biu(span);
+        }
+        ReleaseVectorStorage(((void**)(a)), ((ulong)(sizeof(HtlCore.HtlSpan))));
+    }
+
+    /// <summary>
+    /// Frees the storage of a { first, last, end } vector of size-byte elements, from first to end,
+    /// and nulls its three pointers.
+    /// </summary>
+    internal static unsafe void ReleaseVectorStorage(void** vector, ulong size)
+    {
+        if (vector[0] != null)
+        {
+            ayd(vector[0], ((ulong)((byte*)(vector[2]) - (byte*)(vector[0]))) / size, size);
+        }
+        vector[0] = null;
+        vector[1] = null;
+        vector[2] = null;
+    }
+
+    internal static unsafe void ayd(void* p, ulong count, ulong size)
+    {
+        delete(p, count * size);
+    }
+
+    internal static unsafe void bkr(nixlator.Session* session)
+    {
+        AutoDestroyLuaClose(((nixlatorlua.w.__l2.AutoDestroyLua*)(&session->lua)));
+        session->lua = null;
+        FreeXlatorBuffer(((nixlator.json1.q.__l2.AutoFreeXlatorBuf*)(&session->xlatorBuffer)));
+        session->xlatorBuffer = null;
+    }
+
+    /// <summary>
+    /// The xlator buffer allocator: size 0 frees buf and returns null, any other size reallocates it.
+    /// </summary>
+    internal static unsafe sbyte* bjz(sbyte* buf, ulong size, void* A_2, void* A_3)
+    {
+        if (size == 0)
+        {
+            free(((void*)(buf)));
+            return null;
+        }
+        return ((sbyte*)(realloc(((void*)(buf)), size)));
+    }
+
+    internal static unsafe void tinydir_close(nixlator.tinydir_s* dir)
+    {
+        if (dir == null)
+        {
+            return;
+        }
+        free(dir->_files);
+        // INVALID_HANDLE_VALUE (-1) marks a directory with no find handle open.
+        if (dir->_h != ((void*)(-1)))
+        {
+            FindClose(dir->_h);
+        }
+        dir->has_next = 0;
+        dir->n_files = 0;
+        dir->_files = null;
+        dir->_h = ((void*)(-1));
+    }
+
+    /// <summary>
+    /// The load stages, each setting its own load-error text first: the app-domain exit list, the
+    /// process exit list, then the unload events.
+    /// </summary>
+    [System.Security.SecurityCritical()]
+    internal static unsafe void bsw(ManagedBridge.LanguageSupport* a)
+    {
+        InitializeAppDomainFailed(a);
+        SetLoadErrorMessage(((iv*)(a)), "The C++ module failed to load while attempting to initialize the process exit list.\n");
+        _initatexit_m();
+        RegisterAtExit();
+        // The process list is this module's C runtime start-up, which RunExitCleanup shuts down.
+        axb = true;
+        RegisterUnloadEventsFailed(a);
+        moduleProgress = ManagedBridge.Progress.Finished;
+        appDomainProgress = ManagedBridge.Progress.Finished;
+        unloadProgress = ManagedBridge.Progress.Finished;
+        exitProgress = ManagedBridge.Progress.Finished;
+        shutdownRequested = 1;
+        startupSucceeded = true;
+    }
+
+    [System.Security.SecurityCritical()]
+    internal static void bsi()
+    {
+        _initatexit_app_domain();
+    }
+
+    /// <summary>
+    /// Whether the app-domain exit list exists.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool bse()
+    {
+        return __onexitbegin_app_domain != null;
+    }
+
+    /// <summary>
+    /// Whether the process exit list exists.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool bsf()
+    {
+        return axt != null;
+    }
+
+    [System.Security.SecurityCritical()]
+    internal static unsafe void bsz()
+    {
+        if (ShouldRunExitCallbacks())
+        {
+            RunExitCleanup(null);
+        }
+    }
+
+    /// <summary>
+    /// Put on the process exit list at load: puts the module state back to unloaded.
+    /// </summary>
+    internal static void btk()
+    {
+        ResetShutdownRequested();
+        ResetModuleProgress();
+        ResetStartupSucceeded();
+        ResetUnloadProgress();
+        ResetLoadProgress();
+        ResetExitProgress();
+        ResetAppDomainProgress();
+    }
+
+    [System.Security.SecurityCritical()]
+    internal static unsafe void bto(object value)
+    {
+        gcHandleCookie = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(value)).ToPointer();
+    }
+
+    [System.Security.SecurityCritical()]
+    internal static object btp()
+    {
+        System.ValueType handle = GetThreadValue();
+        return (handle == null) ? null : ((System.Runtime.InteropServices.GCHandle)(handle)).Target;
+    }
+
+    [System.Security.SecurityCritical()]
+    internal static unsafe void btq()
+    {
+        System.ValueType handle = GetThreadValue();
+        if (handle != null)
+        {
+            ((System.Runtime.InteropServices.GCHandle)(handle)).Free();
+        }
+        gcHandleCookie = null;
+    }
+
+    /// <summary>
+    /// Appends func to the process exit list, doubling the list when it is full. Returns 0, or -1
+    /// when there is no list.
+    /// </summary>
+    [System.Security.SecurityCritical()]
+    internal static unsafe int _atexit_m(delegate*<void> func)
+    {
+        int result = -1;
+        bool hold = TryEnterThreadLock();
+        try
+        {
+            if (axt != null)
+            {
+                void** begin = (void**)(DecodePointer(axt));
+                void** end = (void**)(DecodePointer(axx));
+                ulong used = (ulong)(end - begin);
+                if (used == axu)
+                {
+                    axu = axu * 2;
+                    begin = (void**)(System.Runtime.InteropServices.Marshal.ReAllocHGlobal((global::System.IntPtr)(begin), (global::System.IntPtr)((long)(axu * 8))).ToPointer());
+                    end = begin + used;
+                    axt = (void**)(EncodePointer(begin));
+                }
+                *end = (void*)(func);
+                axx = (void**)(EncodePointer(end + 1));
+                result = 0;
+            }
+        }
+        finally
+        {
+            if (hold)
+            {
+                TryExitThreadLock();
+            }
+        }
+        return result;
+    }
+
+    [System.Security.SecurityCritical()]
+    internal static unsafe void _app_exit_callback()
+    {
+        RunExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain);
+    }
+
+    [System.Security.SecurityCritical()]
+    internal static unsafe void _exit_callback()
+    {
+        RunExitList(ref axt, ref axx);
+    }
+
+    /// <summary>
+    /// Runs an exit list, stored as encoded begin and end pointers, last to first; then frees it and
+    /// releases the init count taken when it was made.
+    /// </summary>
+    [System.Security.SecurityCritical()]
+    internal static unsafe void RunExitList(ref void** begin, ref void** end)
+    {
+        if (begin != null)
+        {
+            void** first = (void**)(DecodePointer(begin));
+            for (void** entry = (void**)(DecodePointer(end)); entry != first; )
+            {
+                entry--;
+                ((delegate*<void>)(*entry))();
+            }
+            System.Runtime.InteropServices.Marshal.FreeHGlobal((global::System.IntPtr)(first));
+            begin = null;
+            end = null;
+            ReleaseInitCount();
+        }
     }
 }

@@ -96,6 +96,39 @@ internal partial class tSourceMismatchSolver
                  m_tSquaredCoeff[i]*tSquared + m_gammaSReCoeff[i]*gammaSRe + m_gammaSImCoeff[i]*gammaSIm + 1.0);
     }    
     
+    /// <summary>
+    /// Solves for the source match ΓS and the source offset from five standards, the load first.
+    /// Standard k, with Γk = test_k / ref_k, gives |1 - ΓS·Γk|² = t·Vp² / |ref_k|², which is
+    /// modelFunction with a = b = |Γk|², c = -Vp² / |ref_k|², d = -2·Re Γk and e = 2·Im Γk. The
+    /// source offset is √t in dB. Nothing is written when the status holds a failure.
+    /// </summary>
+    unsafe public void solveSystemOfEquationsForGammaS(NIComplexNumber_struct refRxMeasLoad, NIComplexNumber_struct testRxMeasLoad, NIComplexNumber_struct refRxMeasStd2, NIComplexNumber_struct testRxMeasStd2, NIComplexNumber_struct refRxMeasStd3, NIComplexNumber_struct testRxMeasStd3, NIComplexNumber_struct refRxMeasStd4, NIComplexNumber_struct testRxMeasStd4, NIComplexNumber_struct refRxMeasStd5, NIComplexNumber_struct testRxMeasStd5, double sourcePowerVp, NIComplexNumber_struct* pGammaS, double* pSourceOffsetModel, nierr.Status* rStatus)
+    {
+        var refMeas = new[] { refRxMeasLoad, refRxMeasStd2, refRxMeasStd3, refRxMeasStd4, refRxMeasStd5 };
+        var testMeas = new[] { testRxMeasLoad, testRxMeasStd2, testRxMeasStd3, testRxMeasStd4, testRxMeasStd5 };
+        for (var i = 0; i < refMeas.Length; i++)
+        {
+            var refValue = new System.Numerics.Complex(refMeas[i].real, refMeas[i].imaginary);
+            var gamma = new System.Numerics.Complex(testMeas[i].real, testMeas[i].imaginary) / refValue;
+            var gammaMagSquared = gamma.Real*gamma.Real + gamma.Imaginary*gamma.Imaginary;
+            m_gammaSReSquaredCoeff[i] = gammaMagSquared;
+            m_gammaSImSquaredCoeff[i] = gammaMagSquared;
+            m_tSquaredCoeff[i] = -sourcePowerVp*sourcePowerVp / (refValue.Magnitude*refValue.Magnitude);
+            m_gammaSReCoeff[i] = -2.0*gamma.Real;
+            m_gammaSImCoeff[i] = 2.0*gamma.Imaginary;
+        }
+
+        double gammaSRe, gammaSIm, tSquared, errorEstimate;
+        solveEquations(&gammaSRe, &gammaSIm, &tSquared, &errorEstimate, rStatus);
+        if (Module1.IsErrorStatusFailure(rStatus))
+        {
+            return;
+        }
+        pGammaS->real = gammaSRe;
+        pGammaS->imaginary = gammaSIm;
+        *pSourceOffsetModel = Module1.waveTodB(Math.Sqrt(tSquared));
+    }
+
     unsafe private void solveEquations(double* pGammaSRe, double* pGammaSIm, double* pTSquared, double* pErrorEstimate, nierr.Status* rStatus)
     {
         // An earlier failure is kept: nothing runs and the status is left as it is.
