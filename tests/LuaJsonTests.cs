@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.Runtime.InteropServices;
+using System.Threading;
 using Xunit;
 
 public class LuaJsonTests
@@ -75,7 +77,17 @@ public class LuaJsonTests
     {
         lua_State* L = Module1.luaL_newstate();
         Assert.Equal(0, Run(L, "return {1, 'a\"b', true, {2, 3.5}, {k = 'v'}}"));
-        Assert.Equal("[1,\"a\\\"b\",true,[2,3.5],{\"k\":\"v\"}]", Encode(L, 5));
+        // Numbers are written the same under a culture with a decimal comma.
+        var culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            Assert.Equal("[1,\"a\\\"b\",true,[2,3.5],{\"k\":\"v\"}]", Encode(L, 5));
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+        }
         Assert.Equal(0, Run(L, "return {}"));
         Assert.Equal("[]", Encode(L, 0));
         Module1.lua_close(L);
