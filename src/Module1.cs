@@ -2072,8 +2072,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The status gets a failure code (the exception's HResult when that is negative) and the
-    /// exception's message as its JSON. An earlier failure is kept as it is.
+    /// The status gets a failure code (the exception's HResult when that is negative) and, as its
+    /// JSON, an object whose "message" member is the exception's message. An earlier failure is kept
+    /// as it is.
     /// </summary>
     internal static unsafe void convertExceptionToNierrStatus(System.Exception ex, nierr.Status* rStatus)
     {
@@ -2081,9 +2082,14 @@ internal partial class Module1
         if (SetErrorStatusCode(rStatus, code))
         {
             byte[] message = System.Text.Encoding.UTF8.GetBytes(ex.Message + "\0");
-            fixed (byte* text = message)
+            byte[] key = System.Text.Encoding.UTF8.GetBytes("message\0");
+            byte[] emptyObject = System.Text.Encoding.UTF8.GetBytes("{}\0");
+            fixed (byte* text = message, name = key, json = emptyObject)
             {
-                nierr_Status_jsonSet(((nierr_Status*)(rStatus)), ((sbyte*)(text)));
+                JsonCore.GrowSpec growSpec;
+                growSpec.status = ((nierr_Status*)(rStatus));
+                sbyte* ins = nierr_Status_jsonSet(growSpec.status, ((sbyte*)(json))) + 1;
+                AddJsonValue(ins, ((sbyte*)(name)), ((sbyte*)(text)), &growSpec);
             }
         }
     }
@@ -2190,7 +2196,12 @@ internal partial class Module1
             AppendJsonText(json, (lua_toboolean(l, -1) != 0) ? "true" : "false");
             break;
         case 3:
-            AppendJsonText(json, lua_tonumber(l, -1).ToString("G14", jsonNumberFormat));
+            double number = lua_tonumber(l, -1);
+            if (double.IsNaN(number) || double.IsInfinity(number))
+            {
+                RaiseLuaError(l, "Cannot serialise number: must not be NaN or Infinity");
+            }
+            AppendJsonText(json, number.ToString("G14", jsonNumberFormat));
             break;
         case 4:
             AppendJsonString(l, -1, json);

@@ -110,6 +110,8 @@ public class LuaJsonTests
         // LUA_ERRRUN, with the message on top of the stack.
         Assert.Equal(2, Run(L, "json.encode({{1}})"));
         Assert.Equal("Cannot serialise, excessive nesting (2)", new string(Module1.lua_tolstring(L, -1, null)));
+        Assert.Equal(2, Run(L, "json.encode({0/0})"));
+        Assert.Equal("Cannot serialise number: must not be NaN or Infinity", new string(Module1.lua_tolstring(L, -1, null)));
         Assert.Equal(0, Run(L, "return json.encode({1})"));
         Module1.lua_close(L);
     }

@@ -70,7 +70,7 @@ public class SourceMismatchSolverTests
         Solve(gamma, &gammaS, &offset, &status);
 
         Assert.Equal(unchecked((int)0x80131500), status.code); // an exception's own HResult
-        Assert.Equal("Non-finite gradient returned.", new string(status.json));
+        Assert.Equal("{\"message\":\"Non-finite gradient returned.\"}", new string(status.json));
         Assert.Equal(42, offset);
         Module1.ClearErrorStatus(&status);
     }
