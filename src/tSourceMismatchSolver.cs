@@ -165,6 +165,10 @@ internal partial class tSourceMismatchSolver
             var itersNeeded = m_optimizer.IterationsNeeded;
             estimatedError = m_optimizer.EstimatedError;
             Enum status = m_optimizer.Status;
+            if (!status.Equals(AlgorithmStatus.Converged))
+            {
+                throw new InvalidOperationException("The optimizer stopped without converging: " + status + ".");
+            }
         }
         catch(Exception ex)
         {

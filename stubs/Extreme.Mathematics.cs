@@ -9,6 +9,11 @@ using ComplexValues = MathNet.Numerics.LinearAlgebra.Matrix<System.Numerics.Comp
 
 namespace Extreme.Mathematics
 {
+    public enum AlgorithmStatus
+    {
+        Converged,
+    }
+
     public class Vector
     {
         internal readonly DoubleVector Values;
@@ -168,7 +173,11 @@ namespace Extreme.Mathematics.Optimization
         /// <summary>The size of the gradient at the extremum, in GradientTest's norm.</summary>
         public double EstimatedError { get; private set; }
 
-        public ExitCondition Status { get; private set; }
+        /// <summary>
+        /// Converged once FindExtremum returns: MathNet throws when the search stops short of its
+        /// tests, at the iteration limit MaximumIterationsException.
+        /// </summary>
+        public AlgorithmStatus Status { get; private set; }
 
         public Vector FindExtremum()
         {
@@ -184,7 +193,7 @@ namespace Extreme.Mathematics.Optimization
             Extremum = new LinearAlgebra.DenseVector(result.MinimizingPoint);
             IterationsNeeded = result.Iterations;
             EstimatedError = result.FunctionInfoAtMinimum.Gradient.L2Norm();
-            Status = result.ReasonForExit;
+            Status = AlgorithmStatus.Converged;
             return Extremum;
         }
     }
