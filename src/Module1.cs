@@ -960,7 +960,7 @@ internal partial class Module1
         int errorCode = niVNACalibration_InitWithOptions(resourceName, idQuery, resetDevice, optionString, pNewSessionPtr);
         // The error code is handed on together with the new session and the caller's buffer, and
         // is returned unchanged whether or not it signals failure.
-        bao(errorCode, pNewSessionPtr, errorBufferSize, errorBuffer);
+        WriteSessionErrorText(errorCode, pNewSessionPtr, errorBufferSize, errorBuffer);
         return errorCode;
     }
 
@@ -1001,7 +1001,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseWordBuffer(std.MoneySlot* a)
     {
-        bdh(a);
+        ReleaseWordVector(a);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1025,7 +1025,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseEdgeList(std.ev* a)
     {
-        bdk(a);
+        ReleaseNodeVector(a);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1063,7 +1063,7 @@ internal partial class Module1
         void* pointer = *((void**)(a));
         // The buffer is released with element count 1 and element size 40, so this buffer holds a
         // single 40-byte element.
-        ayd(pointer, 1ul, 40ul);
+        DeleteElements(pointer, 1ul, 40ul);
     }
 
     internal static unsafe std.LocaleMark* CopyIterator(std.ev* a, std.LocaleMark* b)
@@ -1080,7 +1080,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseNodeBuffer(std.MoneyKey* a)
     {
-        bey(a);
+        ReleaseEdgeVector(a);
     }
 
     internal static unsafe NIComplexNumber_struct* GetComplexAt(std.MoneyRecord* a, ulong _Pos)
@@ -1091,12 +1091,12 @@ internal partial class Module1
 
     internal static unsafe void ReleaseComplexBuffer(std.MoneyRecord* a)
     {
-        bfa(a);
+        ReleaseComplexVector(a);
     }
 
     internal static unsafe void ReleaseMeasurementBuffer(std.MoneyTag* a)
     {
-        bfd(a);
+        ReleaseDoubleVector(a);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1178,7 +1178,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseErrorGi(HtlCore.err.HtlFault* a)
     {
-        biu(((HtlCore.HtlSpan*)(a)));
+        ReleaseSpan(((HtlCore.HtlSpan*)(a)));
     }
 
     internal static unsafe void NoOpCheckLuaStack(nixlatorlua.CheckLuaStack* a)
@@ -1267,14 +1267,14 @@ internal partial class Module1
 
     internal static unsafe void ReleaseHtlGy(HtlCore.err.HtlErrorInfo* a)
     {
-        blt(((HtlCore.HtlQueue*)(a)));
+        ReleaseQueue(((HtlCore.HtlQueue*)(a)));
     }
 
     internal static unsafe void DestroySession(nixlator.Session* session)
     {
         if (session != ((void*)(0)))
         {
-            bkr(session);
+            CloseSession(session);
             // The session is torn down before its 120-byte block is freed; null sessions are
             // ignored.
             delete(((void*)(session)), ((ulong)(120)));
@@ -1296,7 +1296,7 @@ internal partial class Module1
     internal static unsafe void FreeXlatorBuffer(nixlator.json1.q.__l2.AutoFreeXlatorBuf* a)
     {
         sbyte* pXlatorBuf = *((sbyte**)(a));
-        bjz(pXlatorBuf, 0, ((void*)(0)), ((void*)(0)));
+        ReallocateXlatorBuffer(pXlatorBuf, 0, ((void*)(0)), ((void*)(0)));
     }
 
     internal static unsafe void NoOpHm(HtlCore.hm* a)
@@ -1449,12 +1449,12 @@ internal partial class Module1
 
     internal static void fpconv_init()
     {
-        bpb();
+        InitializeJsonNumberFormat();
     }
 
     internal static unsafe void EncodeJsonArray(lua_State* l, json_config_t* cfg, int current_depth, strbuf_t* json, int array_length)
     {
-        bpe(json, ((sbyte)('[')));
+        AppendJsonChar(json, ((sbyte)('[')));
         int comma = ((int)(0));
         // Lua arrays are 1-based. A length of 0 emits "[]".
         for (int i = ((int)(1)); i <= array_length; i++)
@@ -1463,7 +1463,7 @@ internal partial class Module1
             // last one.
             if (comma != 0)
             {
-                bpe(json, ((sbyte)(',')));
+                AppendJsonChar(json, ((sbyte)(',')));
             }
             else
             {
@@ -1472,10 +1472,10 @@ internal partial class Module1
             // The table must sit at the top of the stack; each element is pushed, encoded, then
             // popped, which leaves the stack as it was.
             lua_rawgeti(l, -1, i);
-            bpx(l, cfg, current_depth, json);
+            EncodeJsonValue(l, cfg, current_depth, json);
             lua_settop(l, -2);
         }
-        bpe(json, ((sbyte)(']')));
+        AppendJsonChar(json, ((sbyte)(']')));
     }
 
     internal static int HexDigitValue(sbyte hex)
@@ -1496,28 +1496,28 @@ internal partial class Module1
 
     internal static unsafe int LuaEquals(lua_State* L)
     {
-        int r = ((bqs(L, 1) == bqs(L, 2))) ? 1 : 0;
+        int r = ((CheckIntegerArgument(L, 1) == CheckIntegerArgument(L, 2))) ? 1 : 0;
         lua_pushboolean(L, r);
         return 1;
     }
 
     internal static unsafe int LuaLessThan(lua_State* L)
     {
-        int r = ((bqs(L, 1) < bqs(L, 2))) ? 1 : 0;
+        int r = ((CheckIntegerArgument(L, 1) < CheckIntegerArgument(L, 2))) ? 1 : 0;
         lua_pushboolean(L, r);
         return 1;
     }
 
     internal static unsafe int LuaEqualsFloat(lua_State* L)
     {
-        int r = ((brf(L, 1) == brf(L, 2))) ? 1 : 0;
+        int r = ((GetNumberArgument(L, 1) == GetNumberArgument(L, 2))) ? 1 : 0;
         lua_pushboolean(L, r);
         return 1;
     }
 
     internal static unsafe int LuaLessThanFloat(lua_State* L)
     {
-        int r = ((brf(L, 1) < brf(L, 2))) ? 1 : 0;
+        int r = ((GetNumberArgument(L, 1) < GetNumberArgument(L, 2))) ? 1 : 0;
         lua_pushboolean(L, r);
         return 1;
     }
@@ -1529,22 +1529,22 @@ internal partial class Module1
 
     internal static unsafe sbyte* AddJsonValue(sbyte* ins, sbyte* key, sbyte* val, JsonCore.GrowSpec* growSpec)
     {
-        return brr(ins, key, val, growSpec);
+        return AddJsonStringMember(ins, key, val, growSpec);
     }
 
     internal static unsafe sbyte* AddJsonValue(sbyte* ins, sbyte* key, int val, JsonCore.GrowSpec* growSpec)
     {
-        return brs(ins, key, val, growSpec);
+        return AddJsonInt32Member(ins, key, val, growSpec);
     }
 
     internal unsafe static sbyte* AddJsonInt(sbyte* ins, sbyte* key, int val, JsonCore.GrowSpec* growSpec)
     {
-        return brs(ins, key, val, growSpec);
+        return AddJsonInt32Member(ins, key, val, growSpec);
     }
 
     internal static unsafe sbyte* AddJsonValue(sbyte* ins, sbyte* key, uint val, JsonCore.GrowSpec* growSpec)
     {
-        return brt(ins, key, val, growSpec);
+        return AddJsonUInt32Member(ins, key, val, growSpec);
     }
 
     internal static void ThrowNestedLoadException(System.Exception innerException, System.Exception nestedException)
@@ -1604,7 +1604,7 @@ internal partial class Module1
         int r;
         // Exit callbacks run when either the app-domain path or the process path applies and has
         // not already been torn down.
-        if (((bse() && !awy) || (bsf() && (!axe && ((int)(__scrt_current_native_startup_state)) == 0))))
+        if (((HasAppDomainExitList() && !awy) || (HasProcessExitList() && (!axe && ((int)(__scrt_current_native_startup_state)) == 0))))
         {
             r = 1;
         }
@@ -1661,7 +1661,7 @@ internal partial class Module1
     {
         string errorMessage = "The C++ module failed to load while attempting to initialize the default appdomain.\n";
         SetLoadErrorMessage(((iv*)(a)), errorMessage);
-        bsi();
+        InitializeDefaultAppDomain();
     }
 
     [System.Security.SecurityCritical()]
@@ -1714,7 +1714,7 @@ internal partial class Module1
                 RunAppExitCallback();
                 if (lock_req_count_is_zero)
                 {
-                    bsz();
+                    TeardownModule();
                 }
             }
         }
@@ -1733,7 +1733,7 @@ internal partial class Module1
             RunAppExitCallback();
             if (lock_req_count_is_zero)
             {
-                bsz();
+                TeardownModule();
             }
         }
         catch (System.Exception exception)
@@ -1782,7 +1782,7 @@ internal partial class Module1
                 System.Threading.Interlocked.Increment(ref awz);
                 log_thread_as_taking_lock_req = true;
             }
-            bsw(a);
+            RunLoadStages(a);
         }
         catch (System.Exception exception)
         {
@@ -1848,7 +1848,7 @@ internal partial class Module1
 
     internal static unsafe void RegisterAtExit()
     {
-        _atexit_m((delegate*<void>)(&btk));
+        _atexit_m((delegate*<void>)(&ResetModuleState));
     }
 
     [System.Diagnostics.DebuggerStepThrough()]
@@ -1869,7 +1869,7 @@ internal partial class Module1
     internal static unsafe void SetThreadValue(object value)
     {
         gcHandleCookie = null;
-        bto(value);
+        StoreThreadValue(value);
     }
 
     [System.Diagnostics.DebuggerStepThrough()]
@@ -1877,7 +1877,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool HasThreadValue()
     {
-        return btp() != null;
+        return GetThreadValueObject() != null;
     }
 
     [System.Diagnostics.DebuggerStepThrough()]
@@ -1905,7 +1905,7 @@ internal partial class Module1
         int l = initRefCount;
         if (l == 0)
         {
-            btq();
+            FreeThreadValue();
         }
     }
 
@@ -1913,7 +1913,7 @@ internal partial class Module1
     [System.Security.SecurityCritical()]
     internal static unsafe void EnterThreadLock()
     {
-        object obj = btp();
+        object obj = GetThreadValueObject();
         System.Threading.Monitor.Enter(obj);
     }
 
@@ -1921,7 +1921,7 @@ internal partial class Module1
     [System.Security.SecurityCritical()]
     internal static unsafe void ExitThreadLock()
     {
-        object obj = btp();
+        object obj = GetThreadValueObject();
         System.Threading.Monitor.Exit(obj);
     }
 
@@ -2098,7 +2098,7 @@ internal partial class Module1
     /// Writes the driver's text for errorCode, read from the new session, into errorBuffer; the text
     /// is empty when the code is 0.
     /// </summary>
-    internal static unsafe void bao(int errorCode, uint* pNewSessionPtr, int errorBufferSize, sbyte* errorBuffer)
+    internal static unsafe void WriteSessionErrorText(int errorCode, uint* pNewSessionPtr, int errorBufferSize, sbyte* errorBuffer)
     {
         if (errorBufferSize > 0)
         {
@@ -2113,19 +2113,19 @@ internal partial class Module1
 
     // Each byte of a key or string may take six when escaped (\u00XX); a member also takes its
     // quotes, a colon and a comma.
-    internal static unsafe sbyte* brr(sbyte* ins, sbyte* key, sbyte* val, JsonCore.GrowSpec* growSpec)
+    internal static unsafe sbyte* AddJsonStringMember(sbyte* ins, sbyte* key, sbyte* val, JsonCore.GrowSpec* growSpec)
     {
         ins = ReserveJson(ins, 6 * (TextLength(key) + TextLength(val)) + 6, growSpec);
         return jsonz_addString(ins, key, val);
     }
 
-    internal static unsafe sbyte* brs(sbyte* ins, sbyte* key, int val, JsonCore.GrowSpec* growSpec)
+    internal static unsafe sbyte* AddJsonInt32Member(sbyte* ins, sbyte* key, int val, JsonCore.GrowSpec* growSpec)
     {
         ins = ReserveJson(ins, 6 * TextLength(key) + 4 + 11, growSpec);
         return jsonz_addInt32(ins, key, val);
     }
 
-    internal static unsafe sbyte* brt(sbyte* ins, sbyte* key, uint val, JsonCore.GrowSpec* growSpec)
+    internal static unsafe sbyte* AddJsonUInt32Member(sbyte* ins, sbyte* key, uint val, JsonCore.GrowSpec* growSpec)
     {
         ins = ReserveJson(ins, 6 * TextLength(key) + 4 + 10, growSpec);
         return jsonz_addUInt32(ins, key, val);
@@ -2153,17 +2153,17 @@ internal partial class Module1
         return length;
     }
 
-    internal static unsafe long bqs(lua_State* L, int i)
+    internal static unsafe long CheckIntegerArgument(lua_State* L, int i)
     {
         return luaL_checkinteger(L, i);
     }
 
-    internal static unsafe double brf(lua_State* L, int i)
+    internal static unsafe double GetNumberArgument(lua_State* L, int i)
     {
         return lua_tonumber(L, i);
     }
 
-    internal static unsafe void bpe(strbuf_t* s, sbyte c)
+    internal static unsafe void AppendJsonChar(strbuf_t* s, sbyte c)
     {
         if (s->length >= s->size)
         {
@@ -2173,7 +2173,7 @@ internal partial class Module1
         s->buf[s->length++] = c;
     }
 
-    internal static void bpb()
+    internal static void InitializeJsonNumberFormat()
     {
         jsonNumberFormat = System.Globalization.NumberFormatInfo.InvariantInfo;
     }
@@ -2183,7 +2183,7 @@ internal partial class Module1
     /// any other table an object. Nesting past cfg's depth, and values JSON cannot hold, raise a Lua
     /// error.
     /// </summary>
-    internal static unsafe void bpx(lua_State* l, json_config_t* cfg, int current_depth, strbuf_t* json)
+    internal static unsafe void EncodeJsonValue(lua_State* l, json_config_t* cfg, int current_depth, strbuf_t* json)
     {
         int type = lua_type(l, -1);
         switch (type)
@@ -2253,14 +2253,14 @@ internal partial class Module1
 
     internal static unsafe void EncodeJsonObject(lua_State* l, json_config_t* cfg, int current_depth, strbuf_t* json)
     {
-        bpe(json, ((sbyte)('{')));
+        AppendJsonChar(json, ((sbyte)('{')));
         int comma = ((int)(0));
         lua_pushnil(l);
         while (lua_next(l, -2) != 0)
         {
             if (comma != 0)
             {
-                bpe(json, ((sbyte)(',')));
+                AppendJsonChar(json, ((sbyte)(',')));
             }
             else
             {
@@ -2280,25 +2280,25 @@ internal partial class Module1
             {
                 RaiseLuaError(l, "Cannot serialise " + new string(lua_typename(l, key_type)) + ": table key must be a number or string");
             }
-            bpe(json, ((sbyte)(':')));
-            bpx(l, cfg, current_depth, json);
+            AppendJsonChar(json, ((sbyte)(':')));
+            EncodeJsonValue(l, cfg, current_depth, json);
             lua_settop(l, -2);
         }
-        bpe(json, ((sbyte)('}')));
+        AppendJsonChar(json, ((sbyte)('}')));
     }
 
     internal static unsafe void AppendJsonString(lua_State* l, int index, strbuf_t* json)
     {
         ulong length;
         sbyte* text = lua_tolstring(l, index, &length);
-        bpe(json, ((sbyte)('"')));
+        AppendJsonChar(json, ((sbyte)('"')));
         for (ulong i = 0; i < length; i++)
         {
             sbyte c = text[i];
             if (c == '"' || c == '\\')
             {
-                bpe(json, ((sbyte)('\\')));
-                bpe(json, c);
+                AppendJsonChar(json, ((sbyte)('\\')));
+                AppendJsonChar(json, c);
             }
             else if (((byte)(c)) < 32)
             {
@@ -2306,17 +2306,17 @@ internal partial class Module1
             }
             else
             {
-                bpe(json, c);
+                AppendJsonChar(json, c);
             }
         }
-        bpe(json, ((sbyte)('"')));
+        AppendJsonChar(json, ((sbyte)('"')));
     }
 
     internal static unsafe void AppendJsonText(strbuf_t* json, string text)
     {
         foreach (char c in text)
         {
-            bpe(json, ((sbyte)(c)));
+            AppendJsonChar(json, ((sbyte)(c)));
         }
     }
 
@@ -2333,41 +2333,41 @@ internal partial class Module1
         lua_error(l);
     }
 
-    internal static unsafe void bfa(std.MoneyRecord* a)
+    internal static unsafe void ReleaseComplexVector(std.MoneyRecord* a)
     {
         ReleaseVectorStorage(((void**)(a)), 16);
     }
 
-    internal static unsafe void bfd(std.MoneyTag* a)
+    internal static unsafe void ReleaseDoubleVector(std.MoneyTag* a)
     {
         ReleaseVectorStorage(((void**)(a)), 8);
     }
 
-    internal static unsafe void bdk(std.ev* a)
+    internal static unsafe void ReleaseNodeVector(std.ev* a)
     {
         ReleaseVectorStorage(((void**)(a)), 8);
     }
 
-    internal static unsafe void bey(std.MoneyKey* a)
+    internal static unsafe void ReleaseEdgeVector(std.MoneyKey* a)
     {
         ReleaseVectorStorage(((void**)(a)), 8);
     }
 
-    internal static unsafe void bdh(std.MoneySlot* a)
+    internal static unsafe void ReleaseWordVector(std.MoneySlot* a)
     {
         ReleaseVectorStorage(((void**)(a)), 2);
     }
 
-    internal static unsafe void biu(HtlCore.HtlSpan* a)
+    internal static unsafe void ReleaseSpan(HtlCore.HtlSpan* a)
     {
         ReleaseVectorStorage(((void**)(a)), 1);
     }
 
-    internal static unsafe void blt(HtlCore.HtlQueue* a)
+    internal static unsafe void ReleaseQueue(HtlCore.HtlQueue* a)
     {
         for (HtlCore.HtlSpan* span = a->first; span != a->last; span++)
         {
-            biu(span);
+            ReleaseSpan(span);
         }
         ReleaseVectorStorage(((void**)(a)), ((ulong)(sizeof(HtlCore.HtlSpan))));
     }
@@ -2380,19 +2380,19 @@ internal partial class Module1
     {
         if (vector[0] != null)
         {
-            ayd(vector[0], ((ulong)((byte*)(vector[2]) - (byte*)(vector[0]))) / size, size);
+            DeleteElements(vector[0], ((ulong)((byte*)(vector[2]) - (byte*)(vector[0]))) / size, size);
         }
         vector[0] = null;
         vector[1] = null;
         vector[2] = null;
     }
 
-    internal static unsafe void ayd(void* p, ulong count, ulong size)
+    internal static unsafe void DeleteElements(void* p, ulong count, ulong size)
     {
         delete(p, count * size);
     }
 
-    internal static unsafe void bkr(nixlator.Session* session)
+    internal static unsafe void CloseSession(nixlator.Session* session)
     {
         AutoDestroyLuaClose(((nixlatorlua.w.__l2.AutoDestroyLua*)(&session->lua)));
         session->lua = null;
@@ -2403,7 +2403,7 @@ internal partial class Module1
     /// <summary>
     /// The xlator buffer allocator: size 0 frees buf and returns null, any other size reallocates it.
     /// </summary>
-    internal static unsafe sbyte* bjz(sbyte* buf, ulong size, void* A_2, void* A_3)
+    internal static unsafe sbyte* ReallocateXlatorBuffer(sbyte* buf, ulong size, void* A_2, void* A_3)
     {
         if (size == 0)
         {
@@ -2436,7 +2436,7 @@ internal partial class Module1
     /// process exit list, then the unload events.
     /// </summary>
     [System.Security.SecurityCritical()]
-    internal static unsafe void bsw(ManagedBridge.LanguageSupport* a)
+    internal static unsafe void RunLoadStages(ManagedBridge.LanguageSupport* a)
     {
         InitializeAppDomainFailed(a);
         SetLoadErrorMessage(((iv*)(a)), "The C++ module failed to load while attempting to initialize the process exit list.\n");
@@ -2454,7 +2454,7 @@ internal partial class Module1
     }
 
     [System.Security.SecurityCritical()]
-    internal static void bsi()
+    internal static void InitializeDefaultAppDomain()
     {
         _initatexit_app_domain();
     }
@@ -2463,7 +2463,7 @@ internal partial class Module1
     /// Whether the app-domain exit list exists.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool bse()
+    internal static unsafe bool HasAppDomainExitList()
     {
         return __onexitbegin_app_domain != null;
     }
@@ -2472,13 +2472,13 @@ internal partial class Module1
     /// Whether the process exit list exists.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool bsf()
+    internal static unsafe bool HasProcessExitList()
     {
         return axt != null;
     }
 
     [System.Security.SecurityCritical()]
-    internal static unsafe void bsz()
+    internal static unsafe void TeardownModule()
     {
         if (ShouldRunExitCallbacks())
         {
@@ -2489,7 +2489,7 @@ internal partial class Module1
     /// <summary>
     /// Put on the process exit list at load: puts the module state back to unloaded.
     /// </summary>
-    internal static void btk()
+    internal static void ResetModuleState()
     {
         ResetShutdownRequested();
         ResetModuleProgress();
@@ -2501,20 +2501,20 @@ internal partial class Module1
     }
 
     [System.Security.SecurityCritical()]
-    internal static unsafe void bto(object value)
+    internal static unsafe void StoreThreadValue(object value)
     {
         gcHandleCookie = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(value)).ToPointer();
     }
 
     [System.Security.SecurityCritical()]
-    internal static object btp()
+    internal static object GetThreadValueObject()
     {
         System.ValueType handle = GetThreadValue();
         return (handle == null) ? null : ((System.Runtime.InteropServices.GCHandle)(handle)).Target;
     }
 
     [System.Security.SecurityCritical()]
-    internal static unsafe void btq()
+    internal static unsafe void FreeThreadValue()
     {
         System.ValueType handle = GetThreadValue();
         if (handle != null)

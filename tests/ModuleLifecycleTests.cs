@@ -20,7 +20,7 @@ public class ModuleLifecycleTests
     {
         Assert.True(Module1.startupSucceeded);
         Assert.True(Module1.ShouldRunExitCallbacks());
-        Assert.NotNull(Module1.btp());
+        Assert.NotNull(Module1.GetThreadValueObject());
 
         // Forty functions: the list grows past its first 32 slots.
         for (var i = 0; i < 40; i++)
@@ -34,7 +34,7 @@ public class ModuleLifecycleTests
         Assert.False(Module1.startupSucceeded);
         Assert.False(Module1.ShouldRunExitCallbacks());
         Assert.False(Module1.axb);
-        Assert.Null(Module1.btp());
+        Assert.Null(Module1.GetThreadValueObject());
         Assert.False(Module1.TryEnterThreadLock());
 
         Module1.OnProcessExit(null, EventArgs.Empty);
@@ -46,10 +46,10 @@ public class ModuleLifecycleTests
     {
         bool hadLockObject = Module1.HasThreadValue();
         Module1.IncrementInitCount();
-        object lockObject = Module1.btp();
+        object lockObject = Module1.GetThreadValueObject();
         Module1.IncrementInitCount();
         Module1.DecrementInitCount();
-        Assert.Same(lockObject, Module1.btp());
+        Assert.Same(lockObject, Module1.GetThreadValueObject());
 
         Assert.True(Module1.TryEnterThreadLock());
         Assert.True(Monitor.IsEntered(lockObject));

@@ -121,7 +121,7 @@ public class NativeBufferTests
         session->lua = LuaJsonTests.NewState("probe", "closed", OnLuaCloseFunction);
         // A value whose collection, when the state closes, calls probe.closed.
         Assert.Equal(0, LuaJsonTests.Run(session->lua, "keep = newproxy(true) getmetatable(keep).__gc = probe.closed"));
-        session->xlatorBuffer = Module1.bjz(null, 64, null, null);
+        session->xlatorBuffer = Module1.ReallocateXlatorBuffer(null, 64, null, null);
         Assert.True(session->xlatorBuffer != null);
 
         Module1.ReleaseAutoTranslator((MxlCore.AutoTranslator*)&session);
