@@ -1604,7 +1604,7 @@ internal partial class Module1
         int r;
         // Exit callbacks run when either the app-domain path or the process path applies and has
         // not already been torn down.
-        if (((HasAppDomainExitList() && !awy) || (HasProcessExitList() && (!axe && ((int)(__scrt_current_native_startup_state)) == 0))))
+        if (((HasAppDomainExitList() && !skipAppDomainExit) || (HasProcessExitList() && (!skipProcessExit && ((int)(__scrt_current_native_startup_state)) == 0))))
         {
             r = 1;
         }
@@ -1618,7 +1618,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsShutdownFlagSet()
     {
-        return aww;
+        return shutdownFlag;
     }
 
     internal static void ResetShutdownRequested()
@@ -1685,16 +1685,16 @@ internal partial class Module1
         _exit_callback();
         // The flags are cleared after the callbacks run, so a repeated cleanup does not run native
         // C runtime exit twice.
-        awy = false;
-        if (axb)
+        skipAppDomainExit = false;
+        if (nativeRuntimeStarted)
         {
             // The native runtime is shut down only if it was started here, and the startup state
             // is then reset to uninitialized.
             _cexit();
             __scrt_current_native_startup_state = ((__scrt_native_startup_state)(0));
-            axb = false;
+            nativeRuntimeStarted = false;
         }
-        axe = false;
+        skipProcessExit = false;
         return 0;
     }
 
@@ -1710,7 +1710,7 @@ internal partial class Module1
             {
                 // The counter is decremented before the callbacks run, but the final teardown runs
                 // only after them and only for the last holder.
-                bool lock_req_count_is_zero = System.Threading.Interlocked.Decrement(ref awz) == 0;
+                bool lock_req_count_is_zero = System.Threading.Interlocked.Decrement(ref lockRequestCount) == 0;
                 RunAppExitCallback();
                 if (lock_req_count_is_zero)
                 {
@@ -1729,7 +1729,7 @@ internal partial class Module1
         // neither exception is lost.
         try
         {
-            bool lock_req_count_is_zero = System.Threading.Interlocked.Decrement(ref awz) == 0;
+            bool lock_req_count_is_zero = System.Threading.Interlocked.Decrement(ref lockRequestCount) == 0;
             RunAppExitCallback();
             if (lock_req_count_is_zero)
             {
@@ -1779,7 +1779,7 @@ internal partial class Module1
             }
             finally
             {
-                System.Threading.Interlocked.Increment(ref awz);
+                System.Threading.Interlocked.Increment(ref lockRequestCount);
                 log_thread_as_taking_lock_req = true;
             }
             RunLoadStages(a);
@@ -1983,9 +1983,9 @@ internal partial class Module1
             // set below. The pointer is stored encoded and must be decoded with DecodePointer
             // before use.
             global::System.IntPtr memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(((int)(256)));
-            axt = ((void**)(EncodePointer(memory.ToPointer())));
-            axx = axt;
-            axu = ((ulong)(32));
+            __onexitbegin_m = ((void**)(EncodePointer(memory.ToPointer())));
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size_m = ((ulong)(32));
             result = ((int)(1));
         }
         return result;
@@ -2028,21 +2028,21 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.FixedAddressValueType()]
-    internal static unsafe void** axt;
+    internal static unsafe void** __onexitbegin_m;
     [System.Runtime.CompilerServices.FixedAddressValueType()]
-    internal static unsafe void** axx;
+    internal static unsafe void** __onexitend_m;
     [System.Runtime.CompilerServices.FixedAddressValueType()]
-    internal static ulong axu;
+    internal static ulong __exit_list_size_m;
     [System.Runtime.CompilerServices.FixedAddressValueType()]
-    internal static bool aww;
+    internal static bool shutdownFlag;
     [System.Runtime.CompilerServices.FixedAddressValueType()]
-    internal static bool awy;
+    internal static bool skipAppDomainExit;
     [System.Runtime.CompilerServices.FixedAddressValueType()]
-    internal static bool axb;
+    internal static bool nativeRuntimeStarted;
     [System.Runtime.CompilerServices.FixedAddressValueType()]
-    internal static bool axe;
+    internal static bool skipProcessExit;
     [System.Runtime.CompilerServices.FixedAddressValueType()]
-    internal static int awz;
+    internal static int lockRequestCount;
     [System.Runtime.CompilerServices.FixedAddressValueType()]
     internal static __scrt_native_startup_state __scrt_current_native_startup_state;
     // No native DllMain runs in a managed host, so the reason never reads as attach or detach.
@@ -2443,7 +2443,7 @@ internal partial class Module1
         _initatexit_m();
         RegisterAtExit();
         // The process list is this module's C runtime start-up, which RunExitCleanup shuts down.
-        axb = true;
+        nativeRuntimeStarted = true;
         RegisterUnloadEventsFailed(a);
         moduleProgress = ManagedBridge.Progress.Finished;
         appDomainProgress = ManagedBridge.Progress.Finished;
@@ -2474,7 +2474,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool HasProcessExitList()
     {
-        return axt != null;
+        return __onexitbegin_m != null;
     }
 
     [System.Security.SecurityCritical()]
@@ -2535,20 +2535,20 @@ internal partial class Module1
         bool hold = TryEnterThreadLock();
         try
         {
-            if (axt != null)
+            if (__onexitbegin_m != null)
             {
-                void** begin = (void**)(DecodePointer(axt));
-                void** end = (void**)(DecodePointer(axx));
+                void** begin = (void**)(DecodePointer(__onexitbegin_m));
+                void** end = (void**)(DecodePointer(__onexitend_m));
                 ulong used = (ulong)(end - begin);
-                if (used == axu)
+                if (used == __exit_list_size_m)
                 {
-                    axu = axu * 2;
-                    begin = (void**)(System.Runtime.InteropServices.Marshal.ReAllocHGlobal((global::System.IntPtr)(begin), (global::System.IntPtr)((long)(axu * 8))).ToPointer());
+                    __exit_list_size_m = __exit_list_size_m * 2;
+                    begin = (void**)(System.Runtime.InteropServices.Marshal.ReAllocHGlobal((global::System.IntPtr)(begin), (global::System.IntPtr)((long)(__exit_list_size_m * 8))).ToPointer());
                     end = begin + used;
-                    axt = (void**)(EncodePointer(begin));
+                    __onexitbegin_m = (void**)(EncodePointer(begin));
                 }
                 *end = (void*)(func);
-                axx = (void**)(EncodePointer(end + 1));
+                __onexitend_m = (void**)(EncodePointer(end + 1));
                 result = 0;
             }
         }
@@ -2571,7 +2571,7 @@ internal partial class Module1
     [System.Security.SecurityCritical()]
     internal static unsafe void _exit_callback()
     {
-        RunExitList(ref axt, ref axx);
+        RunExitList(ref __onexitbegin_m, ref __onexitend_m);
     }
 
     /// <summary>

@@ -33,7 +33,7 @@ public class ModuleLifecycleTests
         // The exit list put the module back to unloaded and released the lock object.
         Assert.False(Module1.startupSucceeded);
         Assert.False(Module1.ShouldRunExitCallbacks());
-        Assert.False(Module1.axb);
+        Assert.False(Module1.nativeRuntimeStarted);
         Assert.Null(Module1.GetThreadValueObject());
         Assert.False(Module1.TryEnterThreadLock());
 
