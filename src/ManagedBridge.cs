@@ -5,7 +5,7 @@ namespace ManagedBridge
     /// </summary>
     internal struct LanguageSupport
     {
-        internal iv loadError;
+        internal LanguageSupportHandle loadError;
     }
 
     internal enum Progress

@@ -999,7 +999,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ReleaseWordBuffer(std.MoneySlot* a)
+    internal static unsafe void ReleaseWordBuffer(std.WordVector* a)
     {
         ReleaseWordVector(a);
     }
@@ -1012,18 +1012,18 @@ internal partial class Module1
         return (*((std.LocaleGuard**)(a))) != (*((std.LocaleGuard**)(_Right)));
     }
 
-    internal static unsafe tMeasurementGraphNode** GetNodeList(std.LocaleKey* a)
+    internal static unsafe tMeasurementGraphNode** GetNodeList(std.NodeIterator* a)
     {
         return (*(((tMeasurementGraphNode***)(a))));
     }
 
-    internal static unsafe std.LocaleKey* CopyIterator(std.ev* a, std.LocaleKey* b)
+    internal static unsafe std.NodeIterator* CopyIterator(std.NodeVector* a, std.NodeIterator* b)
     {
         *((tMeasurementGraphNode***)(b)) = *((tMeasurementGraphNode***)(a));
         return b;
     }
 
-    internal static unsafe void ReleaseEdgeList(std.ev* a)
+    internal static unsafe void ReleaseEdgeList(std.NodeVector* a)
     {
         ReleaseNodeVector(a);
     }
@@ -1032,27 +1032,27 @@ internal partial class Module1
     internal static unsafe bool EdgeListEquals(std.LocaleGuard* a, std.LocaleGuard* _Right)
     {
         // Like ComplexSetEquals, this returns true when the pointers differ.
-        return (*((std.MoneyKey**)(a))) != (*((std.MoneyKey**)(_Right)));
+        return (*((std.EdgeVector**)(a))) != (*((std.EdgeVector**)(_Right)));
     }
 
-    internal static unsafe tMeasurementGraphEdge** GetEdgeList(std.LocaleIndex* a)
+    internal static unsafe tMeasurementGraphEdge** GetEdgeList(std.EdgeIterator* a)
     {
         return (*(((tMeasurementGraphEdge***)(a))));
     }
 
-    internal static unsafe std.LocaleIndex* ClearEdgeList(std.LocaleIndex* a)
+    internal static unsafe std.EdgeIterator* ClearEdgeList(std.EdgeIterator* a)
     {
-        *((std.LocaleIndex**)(a)) = null;
+        *((std.EdgeIterator**)(a)) = null;
         return a;
     }
 
-    internal static unsafe std.LocaleIndex* CopyEdgeIterator(std.MoneyKey* a, std.LocaleIndex* b)
+    internal static unsafe std.EdgeIterator* CopyEdgeIterator(std.EdgeVector* a, std.EdgeIterator* b)
     {
-        *((std.LocaleIndex**)(b)) = *((std.LocaleIndex**)(a));
+        *((std.EdgeIterator**)(b)) = *((std.EdgeIterator**)(a));
         return b;
     }
 
-    internal static unsafe double* GetDoubleAt(std.MoneyTag* a, ulong _Pos)
+    internal static unsafe double* GetDoubleAt(std.DoubleVector* a, ulong _Pos)
     {
         // Elements are 8-byte doubles; _Pos is not range-checked.
         return ((double*)(((byte*)(*(((void**)(a))))) + _Pos * 8));
@@ -1066,7 +1066,7 @@ internal partial class Module1
         DeleteElements(pointer, 1ul, 40ul);
     }
 
-    internal static unsafe std.LocaleMark* CopyIterator(std.ev* a, std.LocaleMark* b)
+    internal static unsafe std.LocaleMark* CopyIterator(std.NodeVector* a, std.LocaleMark* b)
     {
         *((std.LocaleGuard**)(b)) = *((std.LocaleGuard**)(a));
         return b;
@@ -1078,23 +1078,23 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe void ReleaseNodeBuffer(std.MoneyKey* a)
+    internal static unsafe void ReleaseNodeBuffer(std.EdgeVector* a)
     {
         ReleaseEdgeVector(a);
     }
 
-    internal static unsafe NIComplexNumber_struct* GetComplexAt(std.MoneyRecord* a, ulong _Pos)
+    internal static unsafe NIComplexNumber_struct* GetComplexAt(std.ComplexVector* a, ulong _Pos)
     {
         // Elements are 16-byte complex values; _Pos is not range-checked.
         return ((NIComplexNumber_struct*)(((byte*)(*(((void**)(a))))) + _Pos * 16));
     }
 
-    internal static unsafe void ReleaseComplexBuffer(std.MoneyRecord* a)
+    internal static unsafe void ReleaseComplexBuffer(std.ComplexVector* a)
     {
         ReleaseComplexVector(a);
     }
 
-    internal static unsafe void ReleaseMeasurementBuffer(std.MoneyTag* a)
+    internal static unsafe void ReleaseMeasurementBuffer(std.DoubleVector* a)
     {
         ReleaseDoubleVector(a);
     }
@@ -1660,7 +1660,7 @@ internal partial class Module1
     internal static unsafe void InitializeAppDomainFailed(ManagedBridge.LanguageSupport* a)
     {
         string errorMessage = "The C++ module failed to load while attempting to initialize the default appdomain.\n";
-        SetLoadErrorMessage(((iv*)(a)), errorMessage);
+        SetLoadErrorMessage(((LanguageSupportHandle*)(a)), errorMessage);
         InitializeDefaultAppDomain();
     }
 
@@ -1669,7 +1669,7 @@ internal partial class Module1
     internal static unsafe void RegisterUnloadEventsFailed(ManagedBridge.LanguageSupport* a)
     {
         string errorMessage = "The C++ module failed to load during registration for the unload events.\n";
-        SetLoadErrorMessage(((iv*)(a)), errorMessage);
+        SetLoadErrorMessage(((LanguageSupportHandle*)(a)), errorMessage);
         RegisterUnloadHandler(new System.EventHandler(OnProcessExit));
     }
 
@@ -1749,14 +1749,14 @@ internal partial class Module1
     [System.Security.SecurityCritical()]
     internal static unsafe ManagedBridge.LanguageSupport* AllocateLanguageSupport(ManagedBridge.LanguageSupport* a)
     {
-        AllocateLanguageSupportHandle(((iv*)(a)));
+        AllocateLanguageSupportHandle(((LanguageSupportHandle*)(a)));
         return a;
     }
 
     [System.Security.SecurityCritical()]
     internal static unsafe void ReleaseLanguageSupport(ManagedBridge.LanguageSupport* a)
     {
-        FreeLanguageSupportHandle(((iv*)(a)));
+        FreeLanguageSupportHandle(((LanguageSupportHandle*)(a)));
     }
 
     [System.Diagnostics.DebuggerStepThrough()]
@@ -1769,7 +1769,7 @@ internal partial class Module1
         try
         {
             string errorMessage = "The C++ module failed to load.\n";
-            SetLoadErrorMessage(((iv*)(a)), errorMessage);
+            SetLoadErrorMessage(((LanguageSupportHandle*)(a)), errorMessage);
             // The increment sits inside a finally so a thread abort cannot fall between the
             // increment and the flag being set. That flag decides whether the catch handlers must
             // undo the increment.
@@ -1793,7 +1793,7 @@ internal partial class Module1
             }
             // The message is read after the cleanup step because startup stages may have replaced
             // the generic text with a more specific one.
-            string errorMessage = GetLoadErrorMessage(((iv*)(a)));
+            string errorMessage = GetLoadErrorMessage(((LanguageSupportHandle*)(a)));
             ThrowLoadException(errorMessage, exception);
         }
         catch
@@ -1802,13 +1802,13 @@ internal partial class Module1
             {
                 AbortLoadCleanup(a, null);
             }
-            string errorMessage = GetLoadErrorMessage(((iv*)(a)));
+            string errorMessage = GetLoadErrorMessage(((LanguageSupportHandle*)(a)));
             ThrowLoadException(errorMessage, null);
         }
     }
 
     [System.Security.SecuritySafeCritical()]
-    internal static unsafe string GetLoadErrorMessage(iv* a)
+    internal static unsafe string GetLoadErrorMessage(LanguageSupportHandle* a)
     {
         global::System.IntPtr gch = new System.IntPtr(*((void**)a));
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)gch;
@@ -1817,7 +1817,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough()]
     [System.Security.SecurityCritical()]
-    internal static unsafe iv* SetLoadErrorMessage(iv* a, string t)
+    internal static unsafe LanguageSupportHandle* SetLoadErrorMessage(LanguageSupportHandle* a, string t)
     {
         global::System.IntPtr gch = new System.IntPtr(*((void**)a));
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)gch;
@@ -1827,7 +1827,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough()]
     [System.Security.SecurityCritical()]
-    internal static unsafe void FreeLanguageSupportHandle(iv* a)
+    internal static unsafe void FreeLanguageSupportHandle(LanguageSupportHandle* a)
     {
         global::System.IntPtr gch = new System.IntPtr(*((void**)a));
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)gch;
@@ -1837,7 +1837,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough()]
     [System.Security.SecuritySafeCritical()]
-    internal static unsafe iv* AllocateLanguageSupportHandle(iv* a)
+    internal static unsafe LanguageSupportHandle* AllocateLanguageSupportHandle(LanguageSupportHandle* a)
     {
         // The handle starts out empty (a null target) and gets its message later through
         // SetLoadErrorMessage; it must be freed with FreeLanguageSupportHandle.
@@ -2333,27 +2333,27 @@ internal partial class Module1
         lua_error(l);
     }
 
-    internal static unsafe void ReleaseComplexVector(std.MoneyRecord* a)
+    internal static unsafe void ReleaseComplexVector(std.ComplexVector* a)
     {
         ReleaseVectorStorage(((void**)(a)), 16);
     }
 
-    internal static unsafe void ReleaseDoubleVector(std.MoneyTag* a)
+    internal static unsafe void ReleaseDoubleVector(std.DoubleVector* a)
     {
         ReleaseVectorStorage(((void**)(a)), 8);
     }
 
-    internal static unsafe void ReleaseNodeVector(std.ev* a)
+    internal static unsafe void ReleaseNodeVector(std.NodeVector* a)
     {
         ReleaseVectorStorage(((void**)(a)), 8);
     }
 
-    internal static unsafe void ReleaseEdgeVector(std.MoneyKey* a)
+    internal static unsafe void ReleaseEdgeVector(std.EdgeVector* a)
     {
         ReleaseVectorStorage(((void**)(a)), 8);
     }
 
-    internal static unsafe void ReleaseWordVector(std.MoneySlot* a)
+    internal static unsafe void ReleaseWordVector(std.WordVector* a)
     {
         ReleaseVectorStorage(((void**)(a)), 2);
     }
@@ -2439,7 +2439,7 @@ internal partial class Module1
     internal static unsafe void RunLoadStages(ManagedBridge.LanguageSupport* a)
     {
         InitializeAppDomainFailed(a);
-        SetLoadErrorMessage(((iv*)(a)), "The C++ module failed to load while attempting to initialize the process exit list.\n");
+        SetLoadErrorMessage(((LanguageSupportHandle*)(a)), "The C++ module failed to load while attempting to initialize the process exit list.\n");
         _initatexit_m();
         RegisterAtExit();
         // The process list is this module's C runtime start-up, which RunExitCleanup shuts down.

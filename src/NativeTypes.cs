@@ -120,7 +120,7 @@ internal struct tSourceMismatchSolverWrapper
 /// <summary>
 /// The first field holds the GCHandle of the module's load-error text.
 /// </summary>
-internal unsafe struct iv
+internal unsafe struct LanguageSupportHandle
 {
     internal void* gcHandle;
 }
@@ -179,11 +179,11 @@ namespace std
     {
     }
 
-    internal struct LocaleIndex
+    internal struct EdgeIterator
     {
     }
 
-    internal struct LocaleKey
+    internal struct NodeIterator
     {
     }
 
@@ -199,7 +199,7 @@ namespace std
     // last, and the storage from first to end.
 
     /// <summary>A vector of complex values.</summary>
-    internal unsafe struct MoneyRecord
+    internal unsafe struct ComplexVector
     {
         internal NIComplexNumber_struct* first;
         internal NIComplexNumber_struct* last;
@@ -207,7 +207,7 @@ namespace std
     }
 
     /// <summary>A vector of doubles.</summary>
-    internal unsafe struct MoneyTag
+    internal unsafe struct DoubleVector
     {
         internal double* first;
         internal double* last;
@@ -215,7 +215,7 @@ namespace std
     }
 
     /// <summary>A vector of node pointers.</summary>
-    internal unsafe struct ev
+    internal unsafe struct NodeVector
     {
         internal tMeasurementGraphNode** first;
         internal tMeasurementGraphNode** last;
@@ -223,7 +223,7 @@ namespace std
     }
 
     /// <summary>A vector of edge pointers.</summary>
-    internal unsafe struct MoneyKey
+    internal unsafe struct EdgeVector
     {
         internal tMeasurementGraphEdge** first;
         internal tMeasurementGraphEdge** last;
@@ -231,7 +231,7 @@ namespace std
     }
 
     /// <summary>A vector of 16-bit words.</summary>
-    internal unsafe struct MoneySlot
+    internal unsafe struct WordVector
     {
         internal ushort* first;
         internal ushort* last;

@@ -25,7 +25,7 @@ public class NativeBufferTests
     [Fact]
     public unsafe void ComplexVectorsAreReadAndReleased()
     {
-        var vector = new std.MoneyRecord { first = (NIComplexNumber_struct*)Module1.malloc(32) };
+        var vector = new std.ComplexVector { first = (NIComplexNumber_struct*)Module1.malloc(32) };
         vector.last = vector.end = vector.first + 2;
         *Module1.GetComplexAt(&vector, 1) = new NIComplexNumber_struct { real = 2, imaginary = -3 };
 
