@@ -1005,10 +1005,8 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ComplexSetEquals(std.LocaleMark* a, std.LocaleMark* _Right)
+    internal static unsafe bool ComplexSetNotEquals(std.LocaleMark* a, std.LocaleMark* _Right)
     {
-        // This returns true when the two pointers differ, so despite its name it is an inequality
-        // test.
         return (*((std.LocaleGuard**)(a))) != (*((std.LocaleGuard**)(_Right)));
     }
 
@@ -1023,15 +1021,14 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe void ReleaseEdgeList(std.NodeVector* a)
+    internal static unsafe void ReleaseNodeList(std.NodeVector* a)
     {
         ReleaseNodeVector(a);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool EdgeListEquals(std.LocaleGuard* a, std.LocaleGuard* _Right)
+    internal static unsafe bool EdgeListNotEquals(std.LocaleGuard* a, std.LocaleGuard* _Right)
     {
-        // Like ComplexSetEquals, this returns true when the pointers differ.
         return (*((std.EdgeVector**)(a))) != (*((std.EdgeVector**)(_Right)));
     }
 
@@ -1078,7 +1075,7 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe void ReleaseNodeBuffer(std.EdgeVector* a)
+    internal static unsafe void ReleaseEdgeBuffer(std.EdgeVector* a)
     {
         ReleaseEdgeVector(a);
     }
@@ -1125,13 +1122,13 @@ internal partial class Module1
         DestroySession(pResource);
     }
 
-    internal static unsafe void ReleaseInternalGd(nisstutf8.@internal.Utf8Cursor* a)
+    internal static unsafe void ReleaseUtf8Cursor(nisstutf8.@internal.Utf8Cursor* a)
     {
         void* _P = ((void*)(*((sbyte**)(a))));
         DeleteArray(_P);
     }
 
-    internal static unsafe void ReleaseInternalGe(nisstutf8.@internal.Utf8Buffer* a)
+    internal static unsafe void ReleaseUtf8Buffer(nisstutf8.@internal.Utf8Buffer* a)
     {
         void* _P = ((void*)(*((sbyte**)(a))));
         DeleteArray(_P);
@@ -1176,7 +1173,7 @@ internal partial class Module1
         return 1;
     }
 
-    internal static unsafe void ReleaseErrorGi(HtlCore.err.HtlFault* a)
+    internal static unsafe void ReleaseHtlFault(HtlCore.err.HtlFault* a)
     {
         ReleaseSpan(((HtlCore.HtlSpan*)(a)));
     }
@@ -1209,7 +1206,7 @@ internal partial class Module1
         fclose(((_iobuf*)(*((void**)(a)))));
     }
 
-    internal static unsafe void DeleteTypeA(nixlator.XlatorEdge* a)
+    internal static unsafe void DeleteXlatorEdge(nixlator.XlatorEdge* a)
     {
         void* pVoid = *((void**)(a));
         // The size passed to delete must match the size of the object that was allocated; 4368
@@ -1217,7 +1214,7 @@ internal partial class Module1
         delete(pVoid, ((ulong)(4368)));
     }
 
-    internal static unsafe void DeleteTypeB(nixlator.XlatorNode* a)
+    internal static unsafe void DeleteXlatorNode(nixlator.XlatorNode* a)
     {
         void* pVoid = *((void**)(a));
         // This type is freed with a size of 4720 bytes.
@@ -1265,7 +1262,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void ReleaseHtlGy(HtlCore.err.HtlErrorInfo* a)
+    internal static unsafe void ReleaseHtlErrorInfo(HtlCore.err.HtlErrorInfo* a)
     {
         ReleaseQueue(((HtlCore.HtlQueue*)(a)));
     }
