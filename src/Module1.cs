@@ -744,7 +744,7 @@ internal partial class Module1
     {
         // The status stores its code in its first int; any negative value counts as a failure,
         // while positive values (warnings) do not.
-        return ((bool)((((*((int*)(a))) < 0))));
+        return *((int*)(a)) < 0;
     }
 
     internal static unsafe void NoOpMxlInfoBegin(MxlCore.MxlInfoBegin* a)
@@ -775,7 +775,7 @@ internal partial class Module1
     internal static unsafe bool IsErrorStatusOk(nierr.Status* a)
     {
         // Only an exact zero counts as OK, so a warning code is neither OK nor a failure.
-        return ((bool)((((*((int*)(a))) == 0))));
+        return *((int*)(a)) == 0;
     }
 
     internal static uint MakeLanguageAde(MxlCore.Language lang, MxlCore.AdeKind ade)
@@ -956,7 +956,7 @@ internal partial class Module1
         }
         // Error info on session 0 is cleared first, so any error text reported afterwards belongs
         // to this open attempt and not to an earlier call.
-        Ivi_ClearErrorInfo(((uint)(0)));
+        Ivi_ClearErrorInfo(0);
         int errorCode = niVNACalibration_InitWithOptions(resourceName, idQuery, resetDevice, optionString, pNewSessionPtr);
         // The error code is handed on together with the new session and the caller's buffer, and
         // is returned unchanged whether or not it signals failure.
@@ -973,25 +973,25 @@ internal partial class Module1
             // The conversion matrix is sized from the row count of the first frequency point only,
             // so every point in errorCoefficientsVI.Y must have that same row count; an empty Y
             // list fails here before any point is read.
-            int rowCountAB = ((Extreme.Mathematics.ComplexMatrix)(errorCoefficientsVI.Y[((int)(0))])).RowCount;
+            int rowCountAB = errorCoefficientsVI.Y[0].RowCount;
             Extreme.Mathematics.LinearAlgebra.Complex.ComplexDenseMatrix coeffABtoVI = new Extreme.Mathematics.LinearAlgebra.Complex.ComplexDenseMatrix(rowCountAB, rowCountAB);
             // Rows are filled in pairs, so the row count is assumed even; with an odd count the
             // last pass writes row + 1 one past the matrix edge.
             for (int row = 0; row < rowCountAB; row += 2)
             {
-                ((Extreme.Mathematics.ComplexMatrix)(coeffABtoVI))[((int)(row)), ((int)(row))] = (Extreme.Mathematics.DoubleComplex)(0.5);
-                ((Extreme.Mathematics.ComplexMatrix)(coeffABtoVI))[((int)(row)), ((int)(row + 1))] = (Extreme.Mathematics.DoubleComplex)(25.0);
-                ((Extreme.Mathematics.ComplexMatrix)(coeffABtoVI))[((int)(row + 1)), ((int)(row))] = (Extreme.Mathematics.DoubleComplex)(0.5);
-                ((Extreme.Mathematics.ComplexMatrix)(coeffABtoVI))[((int)(row + 1)), ((int)(row + 1))] = (Extreme.Mathematics.DoubleComplex)(-25.0);
+                coeffABtoVI[row, row] = (Extreme.Mathematics.DoubleComplex)(0.5);
+                coeffABtoVI[row, row + 1] = (Extreme.Mathematics.DoubleComplex)(25.0);
+                coeffABtoVI[row + 1, row] = (Extreme.Mathematics.DoubleComplex)(0.5);
+                coeffABtoVI[row + 1, row + 1] = (Extreme.Mathematics.DoubleComplex)(-25.0);
             }
             // One product per frequency point; numPoints must not exceed the number of entries in
             // errorCoefficientsVI.Y, or the indexing below runs past the end.
-            Extreme.Mathematics.LinearAlgebra.Complex.ComplexDenseMatrix[] coeffAB = new Extreme.Mathematics.LinearAlgebra.Complex.ComplexDenseMatrix[((int)(numPoints))];
+            Extreme.Mathematics.LinearAlgebra.Complex.ComplexDenseMatrix[] coeffAB = new Extreme.Mathematics.LinearAlgebra.Complex.ComplexDenseMatrix[numPoints];
             for (int pointsI = 0; pointsI < numPoints; pointsI++)
             {
                 // The conversion matrix is on the left, so it recombines the rows of each point's
                 // coefficient matrix; the column layout carries over unchanged.
-                coeffAB[((int)(pointsI))] = Extreme.Mathematics.LinearAlgebra.Complex.ComplexDenseMatrix.Multiply(coeffABtoVI, errorCoefficientsVI.Y[((int)(pointsI))]);
+                coeffAB[pointsI] = Extreme.Mathematics.LinearAlgebra.Complex.ComplexDenseMatrix.Multiply(coeffABtoVI, errorCoefficientsVI.Y[pointsI]);
             }
             // The frequency axis is reused as is, so the output has exactly numPoints matrices
             // against the input X values.
@@ -1141,7 +1141,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe long Utf8SequenceLength(sbyte* lead_it)
     {
-        sbyte leadChar = ((sbyte)(*lead_it));
+        sbyte leadChar = *lead_it;
         if (((byte)(leadChar)) < 128)
         {
             return 1;
@@ -1169,7 +1169,7 @@ internal partial class Module1
         // pushed back.
         int code = ((int)(luaL_checkinteger(L, 1)));
         code = PassThroughCode(code);
-        lua_pushinteger(L, ((long)(code)));
+        lua_pushinteger(L, code);
         return 1;
     }
 
@@ -1211,14 +1211,14 @@ internal partial class Module1
         void* pVoid = *((void**)(a));
         // The size passed to delete must match the size of the object that was allocated; 4368
         // bytes for this type.
-        delete(pVoid, ((ulong)(4368)));
+        delete(pVoid, 4368);
     }
 
     internal static unsafe void DeleteXlatorNode(nixlator.XlatorNode* a)
     {
         void* pVoid = *((void**)(a));
         // This type is freed with a size of 4720 bytes.
-        delete(pVoid, ((ulong)(4720)));
+        delete(pVoid, 4720);
     }
 
     internal static unsafe void delete(void* A_0, void* A_1)
@@ -1228,7 +1228,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsNotSpace(sbyte c)
     {
-        return isspace(((int)(c))) == 0;
+        return isspace(c) == 0;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1236,7 +1236,7 @@ internal partial class Module1
     {
         int t;
         // Whitespace, the NUL terminator and backslash (92) all end a token.
-        if (((isspace(((int)(c))) != 0) || ((((int)(c)) == 0) || ((int)(c)) == 92)))
+        if (isspace(c) != 0 || c == 0 || c == 92)
         {
             t = 0;
         }
@@ -1274,7 +1274,7 @@ internal partial class Module1
             CloseSession(session);
             // The session is torn down before its 120-byte block is freed; null sessions are
             // ignored.
-            delete(((void*)(session)), ((ulong)(120)));
+            delete(session, 120);
         }
     }
 
@@ -1320,7 +1320,7 @@ internal partial class Module1
     /// </summary>
     internal static int CountLeadingZeros(uint x)
     {
-        int i = ((int)(0));
+        int i = 0;
         if ((x & 4294901760) == 0)
         {
             i = i + 16;
@@ -1420,7 +1420,7 @@ internal partial class Module1
         {
             return 1;
         }
-        switch (((sbyte)(ch)))
+        switch (ch)
         {
         // Plus sign, minus sign and decimal point.
         case 43:
@@ -1452,9 +1452,9 @@ internal partial class Module1
     internal static unsafe void EncodeJsonArray(lua_State* l, json_config_t* cfg, int current_depth, strbuf_t* json, int array_length)
     {
         AppendJsonChar(json, ((sbyte)('[')));
-        int comma = ((int)(0));
+        int comma = 0;
         // Lua arrays are 1-based. A length of 0 emits "[]".
-        for (int i = ((int)(1)); i <= array_length; i++)
+        for (int i = 1; i <= array_length; i++)
         {
             // A comma is written before every element except the first, so no comma trails the
             // last one.
@@ -1973,17 +1973,17 @@ internal partial class Module1
     internal static unsafe int _initatexit_m()
     {
         bool cond = true;
-        int result = ((int)(0));
+        int result = 0;
         if (EnsureInitialized() == cond)
         {
             // 256 bytes gives 32 slots of 8 bytes for the exit list, which matches the size of 32
             // set below. The pointer is stored encoded and must be decoded with DecodePointer
             // before use.
-            global::System.IntPtr memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(((int)(256)));
+            global::System.IntPtr memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
             __onexitbegin_m = ((void**)(EncodePointer(memory.ToPointer())));
             __onexitend_m = __onexitbegin_m;
-            __exit_list_size_m = ((ulong)(32));
-            result = ((int)(1));
+            __exit_list_size_m = 32;
+            result = 1;
         }
         return result;
     }
@@ -1997,10 +1997,10 @@ internal partial class Module1
         // the list is left unallocated.
         if (EnsureInitialized() == cond)
         {
-            global::System.IntPtr memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(((int)(256)));
+            global::System.IntPtr memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
             __onexitbegin_app_domain = ((void**)(EncodePointer(memory.ToPointer())));
             __onexitend_app_domain = __onexitbegin_app_domain;
-            __exit_list_size_app_domain = ((ulong)(32));
+            __exit_list_size_app_domain = 32;
         }
         return 1;
     }
@@ -2251,7 +2251,7 @@ internal partial class Module1
     internal static unsafe void EncodeJsonObject(lua_State* l, json_config_t* cfg, int current_depth, strbuf_t* json)
     {
         AppendJsonChar(json, ((sbyte)('{')));
-        int comma = ((int)(0));
+        int comma = 0;
         lua_pushnil(l);
         while (lua_next(l, -2) != 0)
         {
