@@ -857,18 +857,9 @@ internal partial class Module1
         // still in use.
         if ((object)GetSolverFromHandle(((SolverHandle*)(a))) != (object)_new_ptr)
         {
-            int t;
-            if ((object)GetSolverFromHandle(((SolverHandle*)(a))) == null)
-            {
-                t = 0;
-            }
-            else
-            {
-                t = 1;
-            }
             // The old solver is disposed before the new one is stored, so the handle never points
             // to a disposed object once this returns.
-            if (((bool)((((sbyte)(t)) != 0))))
+            if ((object)GetSolverFromHandle(((SolverHandle*)(a))) != null)
             {
                 global::System.IDisposable disposable = (global::System.IDisposable)GetSolverFromHandle(((SolverHandle*)(a)));
                 if (disposable != null)
@@ -1598,18 +1589,9 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool ShouldRunExitCallbacks()
     {
-        int r;
         // Exit callbacks run when either the app-domain path or the process path applies and has
         // not already been torn down.
-        if (((HasAppDomainExitList() && !skipAppDomainExit) || (HasProcessExitList() && (!skipProcessExit && ((int)(__scrt_current_native_startup_state)) == 0))))
-        {
-            r = 1;
-        }
-        else
-        {
-            r = 0;
-        }
-        return r != 0;
+        return (HasAppDomainExitList() && !skipAppDomainExit) || (HasProcessExitList() && !skipProcessExit && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1972,9 +1954,8 @@ internal partial class Module1
     [System.Security.SecurityCritical()]
     internal static unsafe int _initatexit_m()
     {
-        bool cond = true;
         int result = 0;
-        if (EnsureInitialized() == cond)
+        if (EnsureInitialized())
         {
             // 256 bytes gives 32 slots of 8 bytes for the exit list, which matches the size of 32
             // set below. The pointer is stored encoded and must be decoded with DecodePointer
@@ -1992,10 +1973,9 @@ internal partial class Module1
     [System.Security.SecurityCritical()]
     internal static unsafe int _initatexit_app_domain()
     {
-        bool cond = true;
         // Unlike _initatexit_m, this reports success even when initialization fails, in which case
         // the list is left unallocated.
-        if (EnsureInitialized() == cond)
+        if (EnsureInitialized())
         {
             global::System.IntPtr memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
             __onexitbegin_app_domain = ((void**)(EncodePointer(memory.ToPointer())));
