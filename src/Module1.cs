@@ -1680,7 +1680,7 @@ internal partial class Module1
     [System.Security.SecurityCritical()]
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Runtime.ConstrainedExecution.PrePrepareMethod()]
-    internal static void OnProcessExit(object A_0, System.EventArgs A_1)
+    internal static void OnProcessExit(object sender, System.EventArgs e)
     {
         // The exchange makes the callback run at most once, even if several exit events come in.
         if (shutdownRequested != 0)
